@@ -19,10 +19,7 @@ namespace License
         /// <returns></returns>
         public static Apka GetApp(this Code code)
         {
-            Apka app;
-            CodeExploded exploder = new CodeExploded(code);
-            app = exploder.GetApp();
-            return app;
+            return new CodeExploded(code).GetApp();
         }
     }
 
